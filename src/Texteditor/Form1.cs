@@ -75,9 +75,10 @@ namespace Texteditor
         {
             if(bGespeichert == true)
             {
-                // Clear raises TextChanged, so after New the empty editor counts as unsaved and
-                // the next New, Open or close prompts once.
+                // Clear raises TextChanged, which clears bGespeichert; the new empty document
+                // counts as saved again, so the next New, Open or close asks nothing.
                 this.tbEditor.Clear();
+                bGespeichert = true;
                 this.sDateiname = "Unknown";
                 
             }

@@ -117,7 +117,7 @@ namespace Kraeuterh.Tests
         }
 
         [Test]
-        public void NewAsksForUnsavedText()
+        public void NewAsksForUnsavedTextAndLeavesAnEmptySavedDocument()
         {
             Editor.Text = "abc";
             Assert.AreEqual(1, Click("tsmiNeu", Dialogs.Press("Cancel")));
@@ -125,6 +125,9 @@ namespace Kraeuterh.Tests
 
             Assert.AreEqual(1, Click("tsbNeu", Dialogs.Press("No")));
             Assert.AreEqual("", Editor.Text);
+            // The new empty document counts as saved: closing asks nothing.
+            Assert.AreEqual(0, Click("tsmiBeenden"));
+            Assert.IsTrue(form.IsDisposed);
         }
 
         [Test]
