@@ -262,9 +262,10 @@ namespace Texteditor
         private void tsmiDrucken_Click(object sender, EventArgs e)
         {
             prDocument.DocumentName = this.sDateiname;
-            // Each print or preview adds another PrintPage handler to the same document, so after
-            // n runs one page draws the text n times over itself.
-            prDocument.PrintPage += new PrintPageEventHandler(this.document_print);
+            // Under Mono the print dialog and the preview each keep the print controller that the
+            // other left on prDocument, so a print after a preview printed nothing and a preview
+            // after a print showed nothing; each starts from the standard controller.
+            prDocument.PrintController = new StandardPrintController();
             prDialog.Document = prDocument;
             DialogResult result = this.prDialog.ShowDialog();
             switch (result)
@@ -316,7 +317,6 @@ namespace Texteditor
         private void tsbVorschau_Click(object sender, EventArgs e)
         {
             this.prDocument.DocumentName = this.sDateiname;
-            this.prDocument.PrintPage += new PrintPageEventHandler(this.document_print);
             Size pvSize = new Size();
             pvSize.Width = 1024;
             pvSize.Height = 768;
@@ -328,6 +328,7 @@ namespace Texteditor
             // Zoom 1 shows the page at full size in the 1024 x 768 preview window placed at (30,
             // 30).
             this.ppvDialog.PrintPreviewControl.Zoom = 1;
+            this.prDocument.PrintController = new StandardPrintController(); // see tsmiDrucken_Click
             this.ppvDialog.Document = prDocument;
             this.ppvDialog.ShowDialog();
         }
@@ -687,6 +688,10 @@ namespace Texteditor
             // prDialog
             // 
             this.prDialog.UseEXDialog = true;
+            // 
+            // prDocument
+            // 
+            this.prDocument.PrintPage += new System.Drawing.Printing.PrintPageEventHandler(this.document_print);
             // 
             // ppvDialog
             // 

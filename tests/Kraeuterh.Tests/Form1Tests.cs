@@ -1,8 +1,12 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Printing;
+using System.Diagnostics;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using NUnit.Framework;
 
@@ -147,6 +151,86 @@ namespace Kraeuterh.Tests
             Form about = Application.OpenForms[Application.OpenForms.Count - 1];
             Assert.IsInstanceOf<Kraeuterh.Form2>(about);
             about.Close();
+        }
+
+        [Test]
+        public void PrintWritesTheTextToThePrinter()
+        {
+            string pdfs = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
+            Directory.CreateDirectory(pdfs);
+            DateTime start = DateTime.Now.AddSeconds(-1);
+            Editor.Text = "Kraeuterh prints this";
+            Preview();
+            Assert.AreEqual(1, Click("tsmiDrucken", Dialogs.Press("OK")));
+
+            string text = "";
+            for (int tries = 0; tries < 60 && !text.Contains("Kraeuterh prints this"); tries++)
+            {
+                Thread.Sleep(500);
+                text = "";
+                foreach (string pdf in Directory.GetFiles(pdfs, "*.pdf"))
+                    if (File.GetLastWriteTime(pdf) >= start)
+                        text += PdfToText(pdf);
+            }
+            StringAssert.Contains("Kraeuterh prints this", text);
+        }
+
+        private static string PdfToText(string pdf)
+        {
+            ProcessStartInfo info = new ProcessStartInfo("pdftotext", "\"" + pdf + "\" -");
+            info.UseShellExecute = false;
+            info.RedirectStandardOutput = true;
+            using (Process p = Process.Start(info))
+            {
+                string text = p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
+                return text;
+            }
+        }
+
+        [Test]
+        public void PreviewDrawsTheTextOnceHoweverOftenItRan()
+        {
+            Editor.Text = "Kraeuterh previews this";
+            Click("tsmiDrucken", Dialogs.Press("OK"));
+            Bitmap first = Preview();
+            Click("tsmiDrucken", Dialogs.Press("OK"));
+            Bitmap second = Preview();
+
+            bool dark = false, same = true;
+            for (int x = 0; x < first.Width; x++)
+                for (int y = 0; y < first.Height; y++)
+                {
+                    dark |= first.GetPixel(x, y).GetBrightness() < 0.3;
+                    same &= first.GetPixel(x, y) == second.GetPixel(x, y);
+                }
+            Assert.IsTrue(dark, "the page shows no text");
+            Assert.IsTrue(same, "the second preview draws the page differently");
+        }
+
+        /// Opens the toolbar's preview and returns what its page view shows.
+        private Bitmap Preview()
+        {
+            Bitmap shown = null;
+            Click("tsbVorschau", f =>
+            {
+                PrintPreviewControl view = Dialogs.Find<PrintPreviewControl>(f, c => true);
+                shown = new Bitmap(view.Width, view.Height);
+                view.DrawToBitmap(shown, new Rectangle(Point.Empty, view.Size));
+                f.Close();
+            });
+            return shown;
+        }
+
+        [Test]
+        public void PageSetupKeepsTheChosenOrientation()
+        {
+            Assert.AreEqual(1, Click("tsmiSeiteEinr", f =>
+            {
+                Dialogs.Find<RadioButton>(f, r => r.Text == "L&andscape").Checked = true;
+                Dialogs.Press("OK")(f);
+            }));
+            Assert.IsTrue(Field<PrintDocument>("prDocument").DefaultPageSettings.Landscape);
         }
     }
 
