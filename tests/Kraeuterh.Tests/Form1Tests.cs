@@ -160,7 +160,7 @@ namespace Kraeuterh.Tests
             Directory.CreateDirectory(pdfs);
             DateTime start = DateTime.Now.AddSeconds(-1);
             Editor.Text = "Kraeuterh prints this";
-            Preview();
+            Preview(); // a print after a preview still reaches the printer
             Assert.AreEqual(1, Click("tsmiDrucken", Dialogs.Press("OK")));
 
             string text = "";
@@ -192,7 +192,7 @@ namespace Kraeuterh.Tests
         public void PreviewDrawsTheTextOnceHoweverOftenItRan()
         {
             Editor.Text = "Kraeuterh previews this";
-            Click("tsmiDrucken", Dialogs.Press("OK"));
+            Click("tsmiDrucken", Dialogs.Press("OK")); // a preview after a print still shows the page
             Bitmap first = Preview();
             Click("tsmiDrucken", Dialogs.Press("OK"));
             Bitmap second = Preview();
