@@ -129,19 +129,19 @@ namespace Texteditor
                 switch(result)
                 {
                     case DialogResult.OK:
-                        this.sDateiname = dlg.FileName;
                         try
                         {
                             // Setting Text raises TextChanged, which clears bGespeichert; the next
                             // line restores it, so it must stay after the assignment.
-                            this.tbEditor.Text = File.ReadAllText(sDateiname);
+                            this.tbEditor.Text = File.ReadAllText(dlg.FileName);
+                            this.sDateiname = dlg.FileName;
                             bGespeichert = true;
                         }
                         catch (Exception ex)
                         {
                             MessageBox.Show(ex.Message, "Was tun wenn's brennt?", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                            // A failed read keeps the chosen name in sDateiname, so a later Save
-                            // writes to that path.
+                            // A failed read keeps the text and its file name, so a later Save does
+                            // not write this text over the file that could not be read.
                             this.bGespeichert = false;
                         }
                         break;

@@ -121,6 +121,20 @@ namespace Kraeuterh.Tests
         }
 
         [Test]
+        public void OpenThatCannotReadTheFileLeavesSaveOnTheCurrentFile()
+        {
+            string a = Path.Combine(dir, "a.kraut"), b = Path.Combine(dir, "b.kraut");
+            File.WriteAllText(a, "A text");
+            File.WriteAllText(b, "B text");
+            Click("tsmiOeffnen", Dialogs.Choose(a, "Open"));
+            using (new FileStream(b, FileMode.Open, FileAccess.ReadWrite, FileShare.None)) // b is in use
+                Assert.AreEqual(2, Click("tsmiOeffnen", Dialogs.Choose(b, "Open"), Dialogs.Press("OK")));
+            Assert.AreEqual("A text", Editor.Text);
+            Assert.AreEqual(0, Click("tsbSpeichern"));
+            Assert.AreEqual("B text", File.ReadAllText(b));
+        }
+
+        [Test]
         public void NewAsksForUnsavedTextAndLeavesAnEmptySavedDocument()
         {
             Editor.Text = "abc";
