@@ -35,6 +35,7 @@ namespace Texteditor
         private string sDateiname; // contains the filename
         private int i = 1; //Zeile
         private int Maximalgroesse = 0; //Feldhoehe
+        private int iDruckzeile = 0; // first line of the next printed page
 
 
         /// <summary>
@@ -300,12 +301,27 @@ namespace Texteditor
         public void document_print(Object sender, PrintPageEventArgs e)
         {
             String sPrint = "";
-            sPrint = this.tbEditor.Text;
+            String[] sZeilen = this.tbEditor.Lines;
             // The print font is fixed and does not follow the editor's Lucida Console font.
             Font prFont = new Font("Arial", 12);
-            // The whole text is drawn once at (10, 10) on a single page; HasMorePages is never
-            // set, so text that does not fit is cut off.
-            e.Graphics.DrawString(sPrint, prFont, Brushes.Black, 10, 10);
+            // Each page takes the lines that fit below (10, 10), one font height apart; the rest
+            // goes on the next pages, and after the last page the next print starts again at the
+            // first line. The lines are placed in points (the page bounds are in 1/100 inch): Mono's
+            // printer graphics draws in points whatever the page unit, and spaces a block of lines
+            // unlike its font height.
+            e.Graphics.PageUnit = GraphicsUnit.Point;
+            float fZeilenhoehe = prFont.GetHeight(e.Graphics);
+            int iAnzahl = Math.Min((int)((e.PageBounds.Height * 72 / 100 - 20) / fZeilenhoehe), sZeilen.Length - iDruckzeile);
+            for (int n = 0; n < iAnzahl; n++)
+            {
+                sPrint = sZeilen[iDruckzeile + n];
+                e.Graphics.DrawString(sPrint, prFont, Brushes.Black, 10, 10 + n * fZeilenhoehe);
+            }
+            prFont.Dispose();
+            iDruckzeile += iAnzahl;
+            e.HasMorePages = iDruckzeile < sZeilen.Length;
+            if (!e.HasMorePages)
+                iDruckzeile = 0;
         }
 
         

@@ -173,7 +173,7 @@ namespace Kraeuterh.Tests
             string pdfs = Path.Combine(Environment.GetEnvironmentVariable("HOME"), "PDF");
             Directory.CreateDirectory(pdfs);
             DateTime start = DateTime.Now.AddSeconds(-1);
-            Editor.Text = "Kraeuterh prints this";
+            Editor.Text = String.Join("\r\n", new string[81]) + "Kraeuterh prints this"; // on page 2
             Preview(); // a print after a preview still reaches the printer
             Assert.AreEqual(1, Click("tsmiDrucken", Dialogs.Press("OK")));
 
