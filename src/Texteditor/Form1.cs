@@ -45,9 +45,9 @@ namespace Texteditor
         private string AddLineNumbersToText(string text)
         {
             StringBuilder result = new StringBuilder();
-            // "\r\n" is listed after "\r", and Split checks separators in array order, so a
-            // Windows line break also splits at "\r" and leaves an empty line in between.
-            string[] lines = text.Split(new[] { "\r", "\r\n", "\n" }, StringSplitOptions.None);
+            // "\r\n" is listed before "\r", as Split checks separators in array order, so a
+            // Windows line break counts as one break.
+            string[] lines = text.Split(new[] { "\r\n", "\r", "\n" }, StringSplitOptions.None);
 
             // Numbering starts at 0, unlike the margin label, which starts at 1.
             int lineNumber = 0;
@@ -152,6 +152,7 @@ namespace Texteditor
                         this.bGespeichert = false;
                         break;
                 }
+                dlg.Dispose();
             }
 
             // ask for saving the changes first
@@ -239,6 +240,7 @@ namespace Texteditor
                     bGespeichert = false;
                     break;
             }
+            dlgSp.Dispose();
         }
 
 
@@ -367,6 +369,13 @@ namespace Texteditor
 
             // Line Counting
             this.tsslbZeilenzahl.Text = "Number of lines: " + tbEditor.Lines.Length;
+
+            // Line margin: a number for each line, at least 1; i is left as the next number.
+            int iZeilen = Math.Max(1, tbEditor.Lines.Length);
+            StringBuilder sbZeilen = new StringBuilder();
+            for (i = 1; i <= iZeilen; i++)
+                sbZeilen.Append(i + "\n");
+            this.lbZeilenzahl.Text = sbZeilen.ToString();
         }
 
 
@@ -417,8 +426,8 @@ namespace Texteditor
         {
             int temp = this.tbEditor.Lines.Length;
         
-            // Only Enter adds a number; deleting lines, pasting or loading a file does not change
-            // the margin, so it can drift from the real line count.
+            // Enter adds the next number at once; tbEditor_TextChanged then numbers the margin
+            // again from the real line count, also after deleting, pasting, Open or New.
             if (e.KeyChar == '\r')
             {
                 // i is the next number to show; Form1_Load has already written 1 and set i to 2.

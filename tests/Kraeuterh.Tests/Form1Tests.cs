@@ -74,7 +74,7 @@ namespace Kraeuterh.Tests
             MethodInfo onKeyPress = typeof(Control).GetMethod("OnKeyPress", BindingFlags.NonPublic | BindingFlags.Instance);
             onKeyPress.Invoke(Editor, new object[] { new KeyPressEventArgs('x') });
             onKeyPress.Invoke(Editor, new object[] { new KeyPressEventArgs('\r') });
-            Assert.AreEqual("1\n2\n", Field<Label>("lbZeilenzahl").Text);
+            Assert.AreEqual("1\n2\n3\n", Field<Label>("lbZeilenzahl").Text);
         }
 
         [Test]
