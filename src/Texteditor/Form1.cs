@@ -368,12 +368,12 @@ namespace Texteditor
             this.tsslbZeichenzahl.Text = "Number of characters: " + tbEditor.Text.Length;
 
             // Line Counting
-            this.tsslbZeilenzahl.Text = "Number of lines: " + tbEditor.Lines.Length;
+            int iZeilen = tbEditor.Lines.Length;
+            this.tsslbZeilenzahl.Text = "Number of lines: " + iZeilen;
 
             // Line margin: a number for each line, at least 1; i is left as the next number.
-            int iZeilen = Math.Max(1, tbEditor.Lines.Length);
             StringBuilder sbZeilen = new StringBuilder();
-            for (i = 1; i <= iZeilen; i++)
+            for (i = 1; i <= Math.Max(1, iZeilen); i++)
                 sbZeilen.Append(i + "\n");
             this.lbZeilenzahl.Text = sbZeilen.ToString();
         }
