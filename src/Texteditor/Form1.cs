@@ -198,20 +198,15 @@ namespace Texteditor
 
             else
             {
-                String sSave = "";
-                sSave = this.tbEditor.Text;
                 try
                 {
-                    File.WriteAllText(this.sDateiname, sSave);
+                    File.WriteAllText(this.sDateiname, this.tbEditor.Text);
                     this.bGespeichert = true;
                 }
                 catch (Exception ex)
                 {
                     MessageBox.Show(ex.Message, "Was tun wenn's brennt?", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     this.bGespeichert = false;
-                }
-                finally
-                {
                 }
             }
         }
@@ -302,7 +297,6 @@ namespace Texteditor
         /// @param e
         public void document_print(Object sender, PrintPageEventArgs e)
         {
-            String sPrint = "";
             String[] sZeilen = this.tbEditor.Lines;
             // The print font is fixed and does not follow the editor's Lucida Console font.
             Font prFont = new Font("Arial", 12);
@@ -315,10 +309,7 @@ namespace Texteditor
             float fZeilenhoehe = prFont.GetHeight(e.Graphics);
             int iAnzahl = Math.Min((int)((e.PageBounds.Height * 72 / 100 - 20) / fZeilenhoehe), sZeilen.Length - iDruckzeile);
             for (int n = 0; n < iAnzahl; n++)
-            {
-                sPrint = sZeilen[iDruckzeile + n];
-                e.Graphics.DrawString(sPrint, prFont, Brushes.Black, 10, 10 + n * fZeilenhoehe);
-            }
+                e.Graphics.DrawString(sZeilen[iDruckzeile + n], prFont, Brushes.Black, 10, 10 + n * fZeilenhoehe);
             prFont.Dispose();
             iDruckzeile += iAnzahl;
             e.HasMorePages = iDruckzeile < sZeilen.Length;
@@ -335,14 +326,8 @@ namespace Texteditor
         private void tsbVorschau_Click(object sender, EventArgs e)
         {
             this.prDocument.DocumentName = this.sDateiname;
-            Size pvSize = new Size();
-            pvSize.Width = 1024;
-            pvSize.Height = 768;
-            Point pvLocation = new Point();
-            pvLocation.X = 30;
-            pvLocation.Y = 30;
-            this.ppvDialog.ClientSize = pvSize;
-            this.ppvDialog.DesktopLocation = pvLocation;
+            this.ppvDialog.ClientSize = new Size(1024, 768);
+            this.ppvDialog.DesktopLocation = new Point(30, 30);
             // Zoom 1 shows the page at full size in the 1024 x 768 preview window placed at (30,
             // 30).
             this.ppvDialog.PrintPreviewControl.Zoom = 1;
@@ -424,8 +409,6 @@ namespace Texteditor
         /// @param e
         private void tbEditor_KeyPress(object sender, KeyPressEventArgs e)
         {
-            int temp = this.tbEditor.Lines.Length;
-        
             // Enter adds the next number at once; tbEditor_TextChanged then numbers the margin
             // again from the real line count, also after deleting, pasting, Open or New.
             if (e.KeyChar == '\r')
