@@ -33,7 +33,7 @@ namespace Texteditor
         // Definition of variables.
         private bool bGespeichert; // true for having file saved, false for unsaved file
         private string sDateiname; // contains the filename
-        private int i = 1; //Zeile
+        private int iNaechsteZeile = 1; // next number of the line margin
         private int Maximalgroesse = 0; //Feldhoehe
         private int iDruckzeile = 0; // first line of the next printed page
 
@@ -356,10 +356,11 @@ namespace Texteditor
             int iZeilen = tbEditor.Lines.Length;
             this.tsslbZeilenzahl.Text = "Number of lines: " + iZeilen;
 
-            // Line margin: a number for each line, at least 1; i is left as the next number.
+            // Line margin: a number for each line, at least 1; iNaechsteZeile is left as the next
+            // number.
             StringBuilder sbZeilen = new StringBuilder();
-            for (i = 1; i <= Math.Max(1, iZeilen); i++)
-                sbZeilen.Append(i + "\n");
+            for (iNaechsteZeile = 1; iNaechsteZeile <= Math.Max(1, iZeilen); iNaechsteZeile++)
+                sbZeilen.Append(iNaechsteZeile + "\n");
             this.lbZeilenzahl.Text = sbZeilen.ToString();
         }
 
@@ -413,9 +414,9 @@ namespace Texteditor
             // again from the real line count, also after deleting, pasting, Open or New.
             if (e.KeyChar == '\r')
             {
-                // i is the next number to show; Form1_Load has already written 1 and set i to 2.
-                this.lbZeilenzahl.Text += i+"\n";
-                i++; // increasing line display
+                // Form1_Load has already written 1 and set iNaechsteZeile to 2.
+                this.lbZeilenzahl.Text += iNaechsteZeile+"\n";
+                iNaechsteZeile++; // increasing line display
             }
         
         }
@@ -427,8 +428,8 @@ namespace Texteditor
         /// @param e
         private void Form1_Load(object sender, EventArgs e)
         {
-            lbZeilenzahl.Text = i+"\n";
-            i++;
+            lbZeilenzahl.Text = iNaechsteZeile+"\n";
+            iNaechsteZeile++;
             
             // The margin label may grow no higher than the space between the tool strips and the
             // status bar, less 25 pixels; with the default 669 x 485 client area that is 485 - 24
